@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using RobotNet.VDA5050.InstantAction;
 
 namespace RobotNet10.FleetManager.Script;
@@ -15,7 +16,7 @@ public interface ILayoutManager
     /// <param name="level">레벨</param>
     /// <param name="name">스테이션 이름</param>
     /// <returns>스테이션 인터페이스 비동기 작업</returns>
-    System.Threading.Tasks.Task<IStation> GetStation(string layout, string version, string level, string name);
+    Task<IStation> GetStation(string layout, string version, string level, string name);
 
     /// <summary>
     /// 지정된 이름으로 노드 정보를 가져옵니다.
@@ -25,7 +26,7 @@ public interface ILayoutManager
     /// <param name="level">레벨</param>
     /// <param name="name">노드 이름</param>
     /// <returns>노드 인터페이스 비동기 작업</returns>
-    System.Threading.Tasks.Task<INode> GetNode(string layout, string version, string level, string name);
+    Task<INode> GetNode(string layout, string version, string level, string name);
 
     /// <summary>
     /// 지정된 로봇에서 수행할 액션 정보를 가져옵니다.
@@ -36,5 +37,5 @@ public interface ILayoutManager
     /// <param name="name">액션 이름</param>
     /// <param name="robotId">로봇 ID</param>
     /// <returns>수행할 액션 객체 비동기 작업</returns>
-    System.Threading.Tasks.Task<RobotNet.VDA5050.InstantAction.Action> GetAction(string layout, string version, string level, string name, string robotId);
+    Task<Action> GetAction(string layout, string version, string level, string name, string robotId);
 }

@@ -40,7 +40,7 @@ public interface IRobot
     /// <param name="nodeName">이동할 노드의 이름</param>
     /// <param name="cancellationToken">작업을 취소하기 위한 토큰</param>
     /// <returns>로봇 실행 결과</returns>
-    System.Threading.Tasks.Task<RobotResult> MoveToNode(string nodeName, System.Threading.CancellationToken cancellationToken);
+    Task<RobotResult> MoveToNode(string nodeName, CancellationToken cancellationToken);
 
     /// <summary>
     /// 지정된 노드로 특정 방향을 유지하며 로봇을 이동시킵니다.
@@ -49,7 +49,7 @@ public interface IRobot
     /// <param name="lastAngle">도착 시 로봇이 마지막으로 유지해야할 방향 (각도)</param>
     /// <param name="cancellationToken">작업을 취소하기 위한 토큰</param>
     /// <returns>로봇 실행 결과</returns>
-    System.Threading.Tasks.Task<RobotResult> MoveToNode(string nodeName, double lastAngle, System.Threading.CancellationToken cancellationToken);
+    Task<RobotResult> MoveToNode(string nodeName, double lastAngle, CancellationToken cancellationToken);
 
     /// <summary>
     /// 지정된 스테이션(노드)으로 로봇을 이동시킵니다. 지정된 액션을 스테이션에 도착하면 바로 수행합니다.
@@ -58,13 +58,13 @@ public interface IRobot
     /// <param name="action">스테이션에 도달했을 때 수행할 액션 (픽/드롭/없음)</param>
     /// <param name="cancellationToken">작업을 취소하기 위한 토큰</param>
     /// <returns>로봇 실행 결과</returns>
-    System.Threading.Tasks.Task<RobotResult> MoveToStation(string nodeName, StationAction action, System.Threading.CancellationToken cancellationToken);
+    Task<RobotResult> MoveToStation(string nodeName, StationAction action, CancellationToken cancellationToken);
 
     /// <summary>
     /// 현재 이동 중인 로봇을 즉시 정지시킵니다.
     /// </summary>
     /// <returns>작업 비동기 작업</returns>
-    System.Threading.Tasks.Task AbortMovement();
+    Task AbortMovement();
 
     /// <summary>
     /// 로봇에게 인스턴트 액션을 실행시킵니다.
@@ -72,5 +72,5 @@ public interface IRobot
     /// <param name="action">실행할 VDA5050 액션</param>
     /// <param name="cancellationToken">작업을 취소하기 위한 토큰</param>
     /// <returns>로봇 실행 결과</returns>
-    System.Threading.Tasks.Task<RobotResult> Execute(RobotNet.VDA5050.InstantAction.Action action, System.Threading.CancellationToken cancellationToken);
+    Task<RobotResult> Execute(Action action, CancellationToken cancellationToken);
 }

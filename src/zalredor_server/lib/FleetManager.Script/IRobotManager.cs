@@ -13,14 +13,14 @@ public interface IRobotManager
     /// </summary>
     /// <param name="robotId">로봇 ID</param>
     /// <returns>로봇 인터페이스 비동기 작업</returns>
-    System.Threading.Tasks.Task<IRobot> GetRobotById(string robotId);
+    Task<IRobot> GetRobotById(string robotId);
 
     /// <summary>
     /// ID를 기반으로 로봇의 현재 상태를 가져옵니다.
     /// </summary>
     /// <param name="robotId">로봇 ID</param>
     /// <returns>로봇 상태 레코드 비동기 작업</returns>
-    System.Threading.Tasks.Task<RobotState> GetRobotState(string robotId);
+    Task<RobotState> GetRobotState(string robotId);
 
     /// <summary>
     /// 레이아웃 정보와 모델 이름을 기준으로 로봇을 검색합니다.
@@ -30,7 +30,7 @@ public interface IRobotManager
     /// <param name="level">레벨</param>
     /// <param name="model">로봇 모델</param>
     /// <returns>검색된 로봇 아이디 목록 비동기 작업</returns>
-    System.Threading.Tasks.Task<IEnumerable<string>> SearchRobots(string layout, string version, string level, string model);
+    Task<IEnumerable<string>> SearchRobots(string layout, string version, string level, string model);
 
     /// <summary>
     /// 레이아웃 정보와 모델 이름, 조건식을 기준으로 로봇을 검색합니다.
@@ -41,14 +41,14 @@ public interface IRobotManager
     /// <param name="model">로봇 모델</param>
     /// <param name="expr">로봇 상태 필터링 조건식</param>
     /// <returns>검색된 로봇 아이디 목록 비동기 작업</returns>
-    System.Threading.Tasks.Task<IEnumerable<string>> SearchRobots(string layout, string version, string level, string model, System.Linq.Expressions.Expression<System.Func<RobotState, bool>> expr);
+    Task<IEnumerable<string>> SearchRobots(string layout, string version, string level, string model, System.Linq.Expressions.Expression<System.Func<RobotState, bool>> expr);
 
     /// <summary>
     /// ID를 기반으로 로봇 작업의 현재 진행 상태를 가져옵니다.
     /// </summary>
     /// <param name="robotId">로봇 ID</param>
     /// <returns>로봇 작업 상태 비동기 작업</returns>
-    System.Threading.Tasks.Task<RobotOrderStatus> GetRobotOrderStatus(string robotId);
+    Task<RobotOrderStatus> GetRobotOrderStatus(string robotId);
 }
 
 /// <summary>
